@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.AdvancedProtection
+{
+  public interface IAdvancedLoggingSettingsSubset
+  {
+    bool IsAdvancedLoggingEnabled { get; set; }
+  }
+}

@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.DeploymentInformation
+{
+  public interface IComponentInformation
+  {
+    string ComponentId { get; set; }
+  }
+}

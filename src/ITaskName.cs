@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets
+{
+  public interface ITaskName
+  {
+    string Name { get; set; }
+  }
+}

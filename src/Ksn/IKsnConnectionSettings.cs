@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Ksn
+{
+  public interface IKsnConnectionSettings
+  {
+    bool UseProxy { get; set; }
+  }
+}

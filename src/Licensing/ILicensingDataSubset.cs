@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Enterprise.Configuration.Subsets.Licensing
+{
+  public interface ILicensingDataSubset : IAuditDataHolder
+  {
+    IList<byte> RawData { get; set; }
+  }
+}

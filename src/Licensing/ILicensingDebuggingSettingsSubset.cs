@@ -1,0 +1,10 @@
+using System;
+
+namespace Enterprise.Configuration.Subsets.Licensing
+{
+  public interface ILicensingDebuggingSettingsSubset
+  {
+    Boolean IsDebugModeEnabled { get; set; }
+    DateTime Date { get; set; }
+  }
+}

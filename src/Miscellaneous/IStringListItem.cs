@@ -1,0 +1,11 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Enterprise.Configuration.Subsets.Miscellaneous
+{
+  public interface IStringListItem
+  {
+    [XmlText]
+    String Item { get; set; }
+  }
+}

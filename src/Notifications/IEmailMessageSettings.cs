@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Notifications
+{
+  public interface IEmailMessageSettings : INotificationSettings
+  {
+    string SubjectTemplate { get; set; }
+  }
+}

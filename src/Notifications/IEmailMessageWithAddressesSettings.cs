@@ -1,0 +1,7 @@
+namespace Enterprise.Configuration.Subsets.Notifications
+{
+  public interface IEmailMessageWithAddressesSettings : IEmailMessageSettings
+  {
+    string AdditionalAddresses { get; set; }
+  }
+}

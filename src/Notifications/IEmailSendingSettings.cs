@@ -1,0 +1,10 @@
+using Enterprise.Common;
+
+namespace Enterprise.Configuration.Subsets.Notifications
+{
+  public interface IEmailSendingSettings : IAdditionalEmailAddressesSettings
+  {
+    [DefaultPropertyValue(true)]
+    bool SendToAdministrator { get; set; }
+  }
+}

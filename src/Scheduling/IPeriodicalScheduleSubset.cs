@@ -1,0 +1,25 @@
+using Enterprise.Configuration.Validation;
+using Enterprise.Common.Scheduling;
+
+namespace Enterprise.Configuration.Subsets.Scheduling
+{
+	/// <summary>
+	/// The periodical schedule with which some events should be happen.
+	/// </summary>
+	[PeriodicalScheduleValidator]
+	public interface IPeriodicalScheduleSubset
+	{
+		/// <summary>
+		/// Type of the schedule period.
+		/// </summary>
+		PeriodType PeriodType { get; set; }
+
+		/// <summary>
+		/// Event execution occurs specific number of times in period.
+		/// </summary>
+		[IntRangeValidator(LowerBound = 1, UpperBound = 360)]
+		[DefaultPropertyValue(1)]
+		[PropertyUserFriendlyName("Time")]
+		int TimesPerPeriod { get; set; }
+	}
+}
