@@ -29,7 +29,8 @@ namespace Enterprise.Common
 
     public static string GetNotEmpty(string value, string name)
     {
-      if (string.IsNullOrEmpty(value))
+      CheckNotNull(value, name);
+      if (value.Length == 0)
       {
         throw new ArgumentException("Value must not be empty.", name);
       }
