@@ -1,3 +1,7 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
 using Enterprise.Configuration.Subsets.AdvancedProtection;
 
 using Xunit;
@@ -11,6 +15,21 @@ namespace Enterprise.Configuration.Subsets.Tests
     {
       var settings = new ConfigurationManager().Load<IAdvancedProtectionSubset>();
       settings.PasswordHash = PasswordServices.CreateHash("s3cret");
+
+      Assert.True(PasswordServices.PasswordMatches("s3cret", settings));
+      Assert.False(PasswordServices.PasswordMatches("S3cret", settings));
+
+      var first = settings.PasswordHash;
+      settings.PasswordHash = PasswordServices.CreateHash("s3cret");
+      Assert.NotEqual(first, settings.PasswordHash);
+      Assert.True(PasswordServices.PasswordMatches("s3cret", settings));
+    }
+
+    [Fact]
+    public void HashStoredBeforeStretchingStillMatches()
+    {
+      var settings = new ConfigurationManager().Load<IAdvancedProtectionSubset>();
+      settings.PasswordHash = Convert.ToBase64String(SHA256.HashData(Encoding.UTF8.GetBytes("SALT_PLACEHOLDER" + "s3cret")));
 
       Assert.True(PasswordServices.PasswordMatches("s3cret", settings));
       Assert.False(PasswordServices.PasswordMatches("S3cret", settings));

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Security;
 using System.Security.Cryptography;
 using System.Text;
@@ -14,7 +15,11 @@ namespace Enterprise.Configuration.Subsets.AdvancedProtection
 
     public static bool PasswordMatches(string password, IAdvancedProtectionSubset settings)
     {
-      return CreateHash(password).Equals(settings.PasswordHash, StringComparison.InvariantCulture);
+      var parts = (settings.PasswordHash ?? string.Empty).Split('$');
+      var hash = parts.Length == 3
+                   ? CreateHash(password, int.Parse(parts[0], CultureInfo.InvariantCulture), Convert.FromBase64String(parts[1]))
+                   : CreateUnstretchedHash(password);
+      return hash.Equals(settings.PasswordHash, StringComparison.InvariantCulture);
     }
 
     #endregion
@@ -22,6 +27,18 @@ namespace Enterprise.Configuration.Subsets.AdvancedProtection
     #region Private Members
 
     public static string CreateHash(string password)
+    {
+      return CreateHash(password, Iterations, RandomNumberGenerator.GetBytes(SaltSizeInBytes));
+    }
+
+    private static string CreateHash(string password, int iterations, byte[] salt)
+    {
+      var hash = Rfc2898DeriveBytes.Pbkdf2(Encoding.UTF8.GetBytes(Salt(password)), salt, iterations, HashAlgorithmName.SHA256, HashSizeInBytes);
+      return iterations.ToString(CultureInfo.InvariantCulture) + "$" + Convert.ToBase64String(salt) + "$" + Convert.ToBase64String(hash);
+    }
+
+    // Reads the hashes stored before they were salted per password and stretched.
+    private static string CreateUnstretchedHash(string password)
     {
       using (var sha256 = SHA256.Create())
       {
@@ -35,5 +52,9 @@ namespace Enterprise.Configuration.Subsets.AdvancedProtection
     }
 
     #endregion
+
+    private const int Iterations = 600000;
+    private const int SaltSizeInBytes = 16;
+    private const int HashSizeInBytes = 32;
   }
 }

@@ -85,7 +85,7 @@ namespace Enterprise.Configuration.Subsets.DeploymentInformation
       }
 
       _startupLogger.Log(previousConnectionString == null
-                           ? "Using connection string " + HidePassword(_lastFactoryConnectionString) + " for all interactions with SQL."
+                           ? "Using connection string " + HidePassword(connectionString) + " for all interactions with SQL."
                            : "Connection string changed: was " + HidePassword(previousConnectionString) + ", now " + HidePassword(connectionString) + ".");
     }
 

@@ -37,7 +37,7 @@ namespace Enterprise.Configuration.Subsets.Updates
         /// <summary>
         /// Settings for updates from specyfied by user source
         /// </summary>
-        [MustMatchRegexIfOtherPropertyMatches(OtherPropertyName = "UpdateSource", OtherPropertyValue = UpdateSourceUsagePolicy.UserSpecified, RegularExpression = @"^((https?|ftp)://)|\\\\\w*|([a-zA-Z]:(\\|/))", MessageTemplateResourceId = "Update_SourceIncorrect")]
+        [MustMatchRegexIfOtherPropertyMatches(OtherPropertyName = "UpdateSource", OtherPropertyValue = UpdateSourceUsagePolicy.UserSpecified, RegularExpression = @"^(((https?|ftp)://)|\\\\\w*|([a-zA-Z]:(\\|/)))", MessageTemplateResourceId = "Update_SourceIncorrect")]
         string UserSpecifiedSource { get; set; }
         
         /// <summary>
