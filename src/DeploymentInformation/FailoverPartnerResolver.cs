@@ -62,14 +62,14 @@ namespace Enterprise.Configuration.Subsets.DeploymentInformation
 
     private void GetFailoverState(out string connectedInstanceName, out string failoverPartnerName)
     {
-      using (var databaseConnectionFactory = _databaseConnectionFactory.CreateDatabaseExecuter())
+      using (var databaseExecuter = _databaseConnectionFactory.CreateDatabaseExecuter())
       {
-        connectedInstanceName = databaseConnectionFactory.ConnectedInstanceName;
-        failoverPartnerName = databaseConnectionFactory.DefaultableExecuteScalar(
+        connectedInstanceName = databaseExecuter.ConnectedInstanceName;
+        failoverPartnerName = databaseExecuter.DefaultableExecuteScalar(
           "select mirroring_partner_instance from sys.database_mirroring, sys.databases where database_mirroring.mirroring_state_desc = 'SYNCHRONIZED' and databases.name = @db_name and database_mirroring.database_id = databases.database_id",
           new Dictionary<string, Object>
           {
-            {"@db_name", databaseConnectionFactory.Database}
+            {"@db_name", databaseExecuter.Database}
           }, () => string.Empty);
       }
     }
