@@ -17,7 +17,7 @@ namespace Enterprise.Configuration.Subsets.Scheduling
 		/// <summary>
 		/// Event execution occurs specific number of times in period.
 		/// </summary>
-		[IntRangeValidator(LowerBound = 1, UpperBound = 360)]
+		[IntRangeValidator(LowerBound = Constants.MinimumNumberOfPeriodsInPeriodicSchedule, UpperBound = Constants.MaximumNumberOfPeriodsInPeriodicSchedule)]
 		[DefaultPropertyValue(1)]
 		[PropertyUserFriendlyName("Time")]
 		int TimesPerPeriod { get; set; }
