@@ -44,7 +44,7 @@ namespace Enterprise.Configuration.Subsets.Scheduling
 
       var message = EnterpriseResourcesStringsResourceProviderHelper.GetString_Configuration_PeriodicalScheduleValidatorMessage(
         ResourceProvider.Default,
-        Constants.MaximumNumberOfDaysForEveryNthDayPeriodicSchedule.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        Constants.MaximumNumberOfDaysForEveryNthDayPeriodicSchedule.ToString(CultureInfo.InvariantCulture));
 
       LogValidationResult(validationResults, message, currentTarget, key);
     }

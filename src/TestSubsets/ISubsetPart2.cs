@@ -55,12 +55,12 @@ namespace Enterprise.Configuration.Subsets.TestSubsets
         /// <summary>
         /// Collection form of the same part type.
         /// </summary>
-        System.Collections.Generic.ICollection<ISubsetPart1> PartCollection { get; set; }
+        ICollection<ISubsetPart1> PartCollection { get; set; }
 
         /// <summary>
         /// Read-only sequence form of the same part type.
         /// </summary>
-        System.Collections.Generic.IEnumerable<ISubsetPart1> PartEnumerable { get; set; }
+        IEnumerable<ISubsetPart1> PartEnumerable { get; set; }
     }
 
     /// <summary> Тестовая часть сабсета </summary>
